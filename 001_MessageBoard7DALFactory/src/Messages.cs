@@ -1,0 +1,28 @@
+using System.Configuration;
+using System.Reflection;
+using MessageBoard7.IDAL;
+
+namespace MessageBoard7.DALFactory
+{
+	/// <summary>
+	/// Data Access Layer
+	/// </summary>
+	public class Messages
+	{
+		public Messages()
+		{
+		}
+		
+		public IMessages Create()
+		{
+			string path = ConfigurationSettings.AppSettings["AssemblyName"];
+			string classNamespace = ConfigurationSettings.AppSettings["Constructor"];
+			// CreateInstance returns null when the configured class is not found, so Create then
+			// returns null.
+			object objType = Assembly.Load(path).CreateInstance(classNamespace);
+			// The cast throws if the loaded class does not implement IMessages.
+			return (IMessages)objType;
+		}
+
+	}
+}

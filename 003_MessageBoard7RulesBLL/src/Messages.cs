@@ -1,0 +1,29 @@
+using System;
+using MessageBoard7.IDAL;
+using MessageBoard7.DALFactory;
+using MessageBoard7.Classes;
+
+namespace MessageBoard7.RulesBLL
+{
+   public  class Messages
+    {
+       public Messages()
+       { }
+       public static bool IsAllowPost()//判断时间、个数是否允许发信
+       {
+           int hour = System.DateTime.Now.Hour;
+           // Hour runs 0 to 23, so only the before-6 check can ever refuse here.
+           if ((hour < 6) || (hour > 23))
+               return false;
+
+           DateTime begin = System.DateTime.Today;
+           DateTime End = System.DateTime.Today.AddDays(1);
+           // Counts every message stored between midnight today and midnight tomorrow; a null
+           // result is treated as none posted, so posting stays allowed.
+           MessagesInfo[] infos = new MessageBoard7.DALFactory.Messages().Create().GetMessages(begin, End);
+           if ((infos != null) && (infos.Length >= 20))
+               return false;
+           return true;
+       }
+    }
+}
