@@ -38,5 +38,24 @@ namespace MessageBoard7.Tests
 			Assert.Equal(new[] { "first", "second" }, Array.ConvertAll(facade.GetMessages(), i => i.Content));
 		}
 
+		[Fact]
+		public void RulesRefuseOutsideSixToEighteenAndFromThirtyToday()
+		{
+			foreach (int hour in new[] { 5, 6, 17, 18 })
+			{
+				At(hour);
+				Assert.Equal(hour == 6 || hour == 17, RulesBLL.Messages.IsAllowPost());
+			}
+			At(12);
+			IDAL.IMessages dal = new DALFactory.Messages().Create();
+			for (int i = 0; i < 29; i++)
+				dal.SaveMessage(Info("m"));
+			Assert.True(RulesBLL.Messages.IsAllowPost());
+			dal.SaveMessage(Info("m"));
+			Assert.False(RulesBLL.Messages.IsAllowPost());
+			Exception e = Assert.Throws<Exception>(() => new FacadeBLL.Messages().SaveMessage(Info("m")));
+			Assert.StartsWith("留言失败", e.Message);
+			Assert.Equal(30, dal.GetMessages().Length);
+		}
 	}
 }

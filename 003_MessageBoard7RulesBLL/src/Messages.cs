@@ -12,8 +12,8 @@ namespace MessageBoard7.RulesBLL
        public static bool IsAllowPost()//判断时间、个数是否允许发信
        {
            int hour = System.DateTime.Now.Hour;
-           // Hour runs 0 to 23, so only the before-6 check can ever refuse here.
-           if ((hour < 6) || (hour > 23))
+           // Posting is allowed only from 6:00 until 18:00.
+           if ((hour < 6) || (hour >= 18))
                return false;
 
            DateTime begin = System.DateTime.Today;
@@ -21,7 +21,7 @@ namespace MessageBoard7.RulesBLL
            // Counts every message stored between midnight today and midnight tomorrow; a null
            // result is treated as none posted, so posting stays allowed.
            MessagesInfo[] infos = new MessageBoard7.DALFactory.Messages().Create().GetMessages(begin, End);
-           if ((infos != null) && (infos.Length >= 20))
+           if ((infos != null) && (infos.Length >= 30))
                return false;
            return true;
        }
