@@ -13,12 +13,13 @@ namespace MessageBoard7.XmlDAL
 	/// </summary>
 	public class Messages : IMessages
 	{
+		private string file = ConfigurationSettings.AppSettings["DataFile"];
+
 		private DataTable Load()
 		{
 			DataTable table = new DataTable("Messages");
 			table.Columns.Add("Content", typeof(string));
 			table.Columns.Add("PostTime", typeof(DateTime));
-			string file = ConfigurationSettings.AppSettings["DataFile"];
 			if (File.Exists(file))
 				table.ReadXml(file);
 			return table;
@@ -49,7 +50,7 @@ namespace MessageBoard7.XmlDAL
 		{
 			DataTable table = Load();
 			table.Rows.Add(messagesInfo.Content, DateTime.Now);
-			table.WriteXml(ConfigurationSettings.AppSettings["DataFile"], XmlWriteMode.WriteSchema);
+			table.WriteXml(file, XmlWriteMode.WriteSchema);
 		}
 	}
 }
