@@ -15,11 +15,11 @@ namespace MessageBoard7.DALFactory
 		
 		public IMessages Create()
 		{
-			string path = ConfigurationSettings.AppSettings["AssemblyName"];
-			string classNamespace = ConfigurationSettings.AppSettings["Constructor"];
+			string assemblyName = ConfigurationSettings.AppSettings["AssemblyName"];
+			string className = ConfigurationSettings.AppSettings["Constructor"];
 			// CreateInstance returns null when the configured class is not found, so Create then
 			// returns null.
-			object objType = Assembly.Load(path).CreateInstance(classNamespace);
+			object objType = Assembly.Load(assemblyName).CreateInstance(className);
 			// The cast throws if the loaded class does not implement IMessages.
 			return (IMessages)objType;
 		}
