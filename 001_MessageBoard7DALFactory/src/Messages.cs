@@ -19,9 +19,8 @@ namespace MessageBoard7.DALFactory
 			string className = ConfigurationSettings.AppSettings["Constructor"];
 			// CreateInstance returns null when the configured class is not found, so Create then
 			// returns null.
-			object objType = Assembly.Load(assemblyName).CreateInstance(className);
 			// The cast throws if the loaded class does not implement IMessages.
-			return (IMessages)objType;
+			return (IMessages)Assembly.Load(assemblyName).CreateInstance(className);
 		}
 
 	}
